@@ -43,19 +43,23 @@ namespace Ionic.ZipTests
             Console.WriteLine("");
             Console.WriteLine("Reopening zip...");
             zipFile = new ZipFile(zipFileName);
+            try
+            {
+                // Remove entry
+                Console.WriteLine("Removing entry...");
+                // The entry name has no directory part because the file was added from ".".
+                zipFile.RemoveEntry("testing.txt");
 
-            // Remove entry
-            Console.WriteLine("Removing entry...");
-            // The entry name has no directory part because the file was added from ".".
-            zipFile.RemoveEntry("testing.txt");
-
-            // save
-            Console.WriteLine("Saving zip...");
-            // Saving after the removal writes out an archive whose only entry is gone.
-            zipFile.Save();
-
-            // release the zip file
-            zipFile.Dispose();
+                // save
+                Console.WriteLine("Saving zip...");
+                // Saving after the removal writes out an archive whose only entry is gone.
+                zipFile.Save();
+            }
+            finally
+            {
+                // release the zip file, even when the removal or the save throws
+                zipFile.Dispose();
+            }
 
             Console.WriteLine("");
             Console.WriteLine("Reopening zip file and attempting to count number of entries...");
